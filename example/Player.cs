@@ -19,6 +19,13 @@ public static class Player {
 		while ((keys = Console.ReadLine()) != null) {
 			Frame(keys);
 		}
+		Gui();
+	}
+
+	/// <summary>
+	/// Draws the HUD: OnGUI on each live behaviour that has it.
+	/// </summary>
+	public static void Gui () {
 		foreach (MonoBehaviour behaviour in Behaviours(GameObject.live)) {
 			Send(behaviour, "OnGUI");
 		}
@@ -102,7 +109,7 @@ public static class Player {
 	/// <summary>
 	/// Calls a message by name, as Unity does; a behaviour without it is skipped.
 	/// </summary>
-	public static void Send (MonoBehaviour behaviour, string message, params object[] args) {
+	static void Send (MonoBehaviour behaviour, string message, params object[] args) {
 		MethodInfo method = behaviour.GetType().GetMethod(message, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
 		if (method != null) {
 			method.Invoke(behaviour, args);

@@ -143,7 +143,7 @@ public class JobTests {
 	[Fact]
 	public void HudShowsScoresAndLivesAfterSixSecondsOfPlay () {
 		Frames(360);
-		string hud = Output(() => Player.Send(GameObject.live[0].GetComponent<Scoring>(), "OnGUI"));
+		string hud = Output(Player.Gui);
 		Assert.Equal(new[] {
 			"Box (10, 10, 90, 30) Score:     100",
 			"Box (10, 50, 90, 30) Lives:     2",
