@@ -7,14 +7,14 @@ using Xunit;
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 /// <summary>
-/// One test a job, through example/'s scene and frames, then the rules the jobs rest on.
+/// Plays the game through example/'s scene and frames, then checks the rules that play rests on.
 /// </summary>
-public class JobTests {
+public class GameTests {
 
 	GameObject left;
 	GameObject right;
 
-	public JobTests () {
+	public GameTests () {
 		Player.Build();
 		left = Player.balls[0];
 		right = Player.balls[1];
